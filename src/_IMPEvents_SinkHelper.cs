@@ -1,4 +1,6 @@
+using System;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 
 namespace MP_CORELib
 {
@@ -168,6 +170,16 @@ namespace MP_CORELib
             m_OnAddRemovePrinterDelegate = null;
             m_OnSettingsAutoChangedDelegate = null;
             m_OnSettingChangedDelegate = null;
+        }
+
+        public static _IMPEvents_SinkHelper Advise(object source)
+        {
+            IConnectionPoint connectionPoint;
+            Guid iid = typeof(_IMPEvents).GUID;
+            ((IConnectionPointContainer)source).FindConnectionPoint(ref iid, out connectionPoint);
+            _IMPEvents_SinkHelper sink = new _IMPEvents_SinkHelper();
+            connectionPoint.Advise(sink, out sink.m_dwCookie);
+            return sink;
         }
     }
 }

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using MP_CORELib;
+using Xunit;
+
+public class EventsTests
+{
+    [Fact]
+    public void EngineCallsReachHandlersWithTheirArguments()
+    {
+        EngineStub engine = new EngineStub();
+        _IMPEvents_SinkHelper sink = _IMPEvents_SinkHelper.Advise(engine);
+        List<string> heard = new List<string>();
+        sink.m_OnStartJobDelegate += () => heard.Add("start");
+        sink.m_OnPageReadyDelegate += (page, image) => heard.Add(page + " " + image);
+        sink.m_OnSettingChangedDelegate += (name, section, value) => heard.Add(name + " " + section + " " + value);
+
+        engine.Raise(e => e.OnStartJob());
+        engine.Raise(e => e.OnPageReady(1, "p1.png"));
+        engine.Raise(e => e.OnSettingChanged("copies", "print", 3));
+        engine.Raise(e => e.OnCancelJob());
+
+        Assert.Equal(new[] { "start", "1 p1.png", "copies print 3" }, heard);
+    }
+
+    [Fact]
+    public void RemovedHandlerIsNoLongerCalled()
+    {
+        EngineStub engine = new EngineStub();
+        _IMPEvents_SinkHelper sink = _IMPEvents_SinkHelper.Advise(engine);
+        List<int> heard = new List<int>();
+        _IMPEvents_OnPagePrintedEventHandler removed = page => heard.Add(-page);
+        sink.m_OnPagePrintedDelegate += removed;
+        sink.m_OnPagePrintedDelegate += page => heard.Add(page);
+        sink.m_OnPagePrintedDelegate -= removed;
+
+        engine.Raise(e => e.OnPagePrinted(2));
+
+        Assert.Equal(new[] { 2 }, heard);
+    }
+}
