@@ -1,14 +1,25 @@
-// Stands in for the MP_CORE COM server, which cannot be had here: its _IMPEvents connection point.
+// Stands in for the MP_CORE COM server, which cannot be had here: its _IMPEvents connection point and page images.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace MP_CORELib
 {
-    public sealed class EngineStub : IConnectionPointContainer, IConnectionPoint
+    public sealed class EngineStub : IConnectionPointContainer, IConnectionPoint, IImageCollection
     {
         private readonly Dictionary<int, _IMPEvents> m_sinks = new Dictionary<int, _IMPEvents>();
+        private readonly List<string> m_images = new List<string>();
         private int m_lastCookie;
+
+        public void AddImage(string image)
+        {
+            m_images.Add(image);
+        }
+
+        public string Item(int index)
+        {
+            return m_images[index];
+        }
 
         public void Raise(Action<_IMPEvents> fire)
         {

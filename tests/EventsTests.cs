@@ -9,17 +9,20 @@ public class EventsTests
     {
         EngineStub engine = new EngineStub();
         _IMPEvents_SinkHelper sink = _IMPEvents_SinkHelper.Advise(engine);
+        IImageCollection images = engine;
         List<string> heard = new List<string>();
         sink.m_OnStartJobDelegate += () => heard.Add("start");
-        sink.m_OnPageReadyDelegate += (page, image) => heard.Add(page + " " + image);
+        sink.m_OnPageReadyDelegate += (page, image) => heard.Add(page + " " + image + " " + images.Item(page - 1));
         sink.m_OnSettingChangedDelegate += (name, section, value) => heard.Add(name + " " + section + " " + value);
 
         engine.Raise(e => e.OnStartJob());
-        engine.Raise(e => e.OnPageReady(1, "p1.png"));
+        engine.AddImage("p1.png");
+        engine.AddImage("p2.png");
+        engine.Raise(e => e.OnPageReady(2, "p2.png"));
         engine.Raise(e => e.OnSettingChanged("copies", "print", 3));
         engine.Raise(e => e.OnCancelJob());
 
-        Assert.Equal(new[] { "start", "1 p1.png", "copies print 3" }, heard);
+        Assert.Equal(new[] { "start", "2 p2.png p2.png", "copies print 3" }, heard);
     }
 
     [Fact]
