@@ -9,10 +9,10 @@ namespace MP_CORELib
     {
         void OnStartJob();
         void OnError(int a, string b);
-        void OnPagePrinted(int a);
+        void OnPagePrinted(int page);
         void OnAllPagesPrinted();
         void OnProgress(string a, int b);
-        void OnPageReady(int a, string b);
+        void OnPageReady(int page, string image);
         void OnCancelJob();
         void OnUnload();
         void OnProcessingEvent(int a);

@@ -44,11 +44,11 @@ namespace MP_CORELib
             }
         }
 
-        public void OnPagePrinted(int a)
+        public void OnPagePrinted(int page)
         {
             if (m_OnPagePrintedDelegate != null)
             {
-                m_OnPagePrintedDelegate(a);
+                m_OnPagePrintedDelegate(page);
 
                 return;
             }
@@ -74,11 +74,11 @@ namespace MP_CORELib
             }
         }
 
-        public void OnPageReady(int a, string b)
+        public void OnPageReady(int page, string image)
         {
             if (m_OnPageReadyDelegate != null)
             {
-                m_OnPageReadyDelegate(a, b);
+                m_OnPageReadyDelegate(page, image);
 
                 return;
             }
